@@ -7,7 +7,7 @@ namespace UnityEngine {
 	public class MonoBehaviour {
 		public GameObject gameObject;
 		public IEnumerator coroutine;
-		public static void print (object message) => Console.WriteLine (message);
+		public static void print (object message) => Debug.Log (message);
 		public void StartCoroutine (IEnumerator routine) {
 			coroutine = routine;
 			routine.MoveNext ();

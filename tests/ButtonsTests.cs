@@ -46,7 +46,7 @@ public class ButtonsTests {
 	}
 
 	[Fact]
-	public void GameStartShowsAnAdOnlyAfterEachWait () {
+	public void GameStartShowsAnAdOnlyAfterAWait () {
 		var output = new StringWriter ();
 		Console.SetOut (output);
 		var game = new GameStart ();
