@@ -21,7 +21,7 @@ public class Buttons : MonoBehaviour {
 	/// Stays 0 except on the "shop1" object, so a finished ad there hides the shop while on the
 	/// language buttons it loads "Play".
 	/// </summary>
-	int i;
+	int shopAd;
 	// Use this for initialization
 	void Start () {
 		if (Application.internetReachability == NetworkReachability.NotReachable) {
@@ -73,7 +73,7 @@ public class Buttons : MonoBehaviour {
 			shop.SetActive(true);
 			break;
 		case "shop1":
-			i = 1;
+			shopAd = 1;
 			ShowRewardedAd();
 			break;
 		}
@@ -100,11 +100,11 @@ public class Buttons : MonoBehaviour {
 		{
 		case ShowResult.Finished:
 			Debug.Log("Showed successfully");
-			if(i==1)
+			if(shopAd==1)
 			{
 				shop.SetActive(false);
 			}
-			else if(i==0)
+			else if(shopAd==0)
 			{
 				Application.LoadLevel("Play");
 			}
